@@ -1,7 +1,7 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
-using Gerenciador_Configuracoes;
 using Testando_Projeto;
 using Xunit;
 
@@ -12,7 +12,7 @@ namespace Gerenciador_Configuracoes.Tests
         [Fact]
         public async Task ProgramaSalvaCarregaEMostraOsNomes()
         {
-            var inicio = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Testando_Projeto.dll"))
+            var inicio = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Testando_Projeto.dll"))
             {
                 WorkingDirectory = Pasta,
                 RedirectStandardInput = true,
