@@ -42,8 +42,7 @@ namespace Gerenciador_Configuracoes.Tests
         [Fact]
         public void CarregarArquivoInexistenteLancaEMantemAtual()
         {
-            var gerenciador = NovoGerenciador();
-            ISettings<ConfiguracaoTeste> configuracoes = gerenciador;
+            ISettings<ConfiguracaoTeste> configuracoes = NovoGerenciador();
             var antes = configuracoes.Atual;
 
             var erro = Assert.Throws<FileNotFoundException>(() => configuracoes.Carregar());
