@@ -17,8 +17,8 @@ namespace Gerenciador_Configuracoes
         /// <param name="arquivo">Caminho do arquivo</param>
         public void ExportarParaArquivo<T>(T obj, string arquivo)
         {
-            using (var anArchive = new StreamWriter(arquivo, false, Encoding.UTF8))
-                anArchive.Write(ExportarParaString(obj));
+            using (var aWriter = new StreamWriter(arquivo, false, Encoding.UTF8))
+                aWriter.Write(ExportarParaString(obj));
         }
 
         /// <summary>
@@ -61,8 +61,8 @@ namespace Gerenciador_Configuracoes
         /// <returns>Objeto do tipo especificado</returns>
         public T ImportarDoArquivo<T>(string arquivo)
         {
-            using (var aArchive = new StreamReader(arquivo, Encoding.UTF8))
-                return ImportarDeString<T>(aArchive.ReadToEnd());
+            using (var aReader = new StreamReader(arquivo, Encoding.UTF8))
+                return ImportarDeString<T>(aReader.ReadToEnd());
         }
     }
 }
